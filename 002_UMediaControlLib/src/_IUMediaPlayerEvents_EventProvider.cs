@@ -326,6 +326,33 @@ namespace UMediaControlLib
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
+		/// <summary>
+		/// Unadvises every sink still held and releases the connection point, under the same lock
+		/// as add and remove. Nothing it meets is thrown on, so Dispose never fails.
+		/// </summary>
+		public void Finalize()
+		{
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (_IUMediaPlayerEvents_SinkHelper aSink in m_aEventSinkHelpers)
+					{
+						m_ConnectionPoint.Unadvise(aSink.m_dwCookie);
+					}
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+				}
+			}
+			catch (Exception)
+			{
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
+		}
+
         #region IDisposable Members
 
         public void Dispose()

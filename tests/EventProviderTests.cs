@@ -13,6 +13,10 @@ public class EventProviderTests
 		List<string> heard = new List<string>();
 		_IUMediaPlayerEvents_OnStartEventHandler onStart = () => heard.Add("start");
 		_IUMediaPlayerEvents_OnResizeEventHandler onResize = (w, h) => heard.Add("resize " + w + "x" + h);
+		provider.OnStop -= () => heard.Add("stop");
+		provider.OnPause -= b => heard.Add("pause");
+		provider.OnStart -= onStart;
+		provider.OnResize -= onResize;
 		provider.OnStart += onStart;
 		provider.OnStart += onStart;
 		provider.OnResize += onResize;

@@ -70,7 +70,7 @@ namespace UMediaControlLib
 				{
                     // The count covers sinks of all four events. The connection is released only
                     // when this removal empties the shared list.
-                    int aSinkCount = m_aEventSinkHelpers.Count;
+                    int aSinkCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 					for (int i = 0; i < aSinkCount; i++)
 					{
 						_IUMediaPlayerEvents_SinkHelper aSink = null;
@@ -143,7 +143,7 @@ namespace UMediaControlLib
                 System.Threading.Monitor.Enter(this);
 				try
 				{
-                    int aSinkCount = m_aEventSinkHelpers.Count;
+                    int aSinkCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 					for (int i = 0; i < aSinkCount; i++)
 					{
 						_IUMediaPlayerEvents_SinkHelper aSink = null;
@@ -210,7 +210,7 @@ namespace UMediaControlLib
                 System.Threading.Monitor.Enter(this);
 				try
 				{
-                    int aSinkCount = m_aEventSinkHelpers.Count;
+                    int aSinkCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 					for (int i = 0; i < aSinkCount; i++)
 					{
 						_IUMediaPlayerEvents_SinkHelper aSink = null;
@@ -277,7 +277,7 @@ namespace UMediaControlLib
                 System.Threading.Monitor.Enter(this);
 				try
 				{
-                    int aSinkCount = m_aEventSinkHelpers.Count;
+                    int aSinkCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 					for (int i = 0; i < aSinkCount; i++)
 					{
 						_IUMediaPlayerEvents_SinkHelper aSink = null;

@@ -573,7 +573,7 @@ remove
 		// With no subscribers the field is null and the event is dropped without error.
 		if ((OnStopEvent != null))
 		{
-			OnStopEvent(sender, ((System.EventArgs)(e)));
+			OnStopEvent(sender, e);
 		}
 	}
 	
@@ -581,7 +581,7 @@ remove
 	{
 		if ((OnPauseEvent != null))
 		{
-			OnPauseEvent(sender, ((_IUMediaPlayerEvents_OnPauseEvent)(e)));
+			OnPauseEvent(sender, e);
 		}
 	}
 	
@@ -589,7 +589,7 @@ remove
 	{
 		if ((OnStartEvent != null))
 		{
-			OnStartEvent(sender, ((System.EventArgs)(e)));
+			OnStartEvent(sender, e);
 		}
 	}
 	
@@ -597,7 +597,7 @@ remove
 	{
 		if ((OnResizeEvent != null))
 		{
-			OnResizeEvent(sender, ((_IUMediaPlayerEvents_OnResizeEvent)(e)));
+			OnResizeEvent(sender, e);
 		}
 	}
 }
@@ -660,8 +660,7 @@ remove
 		/// </summary>
 		public virtual void OnStop()
 		{
-			System.EventArgs e = new System.EventArgs();
-			this.parent.RaiseOnOnStop(parent, e);
+			this.parent.RaiseOnOnStop(parent, new System.EventArgs());
 		}
 		
 		/// <summary>
@@ -669,14 +668,12 @@ remove
 		/// </summary>
 		public virtual void OnPause(short bBuffering)
 		{
-			_IUMediaPlayerEvents_OnPauseEvent e = new _IUMediaPlayerEvents_OnPauseEvent(bBuffering);
-			this.parent.RaiseOnOnPause(parent, e);
+			this.parent.RaiseOnOnPause(parent, new _IUMediaPlayerEvents_OnPauseEvent(bBuffering));
 		}
 		
 		public virtual void OnStart()
 		{
-			System.EventArgs e = new System.EventArgs();
-			this.parent.RaiseOnOnStart(parent, e);
+			this.parent.RaiseOnOnStart(parent, new System.EventArgs());
 		}
 		
 		/// <summary>
@@ -685,8 +682,7 @@ remove
 		/// </summary>
 		public virtual void OnResize(short nWidth, short nHeight)
 		{
-			_IUMediaPlayerEvents_OnResizeEvent e = new _IUMediaPlayerEvents_OnResizeEvent(nWidth, nHeight);
-			this.parent.RaiseOnOnResize(parent, e);
+			this.parent.RaiseOnOnResize(parent, new _IUMediaPlayerEvents_OnResizeEvent(nWidth, nHeight));
 		}
 	}
 }

@@ -73,8 +73,7 @@ namespace UMediaControlLib
                     int aSinkCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 					for (int i = 0; i < aSinkCount; i++)
 					{
-						_IUMediaPlayerEvents_SinkHelper aSink = null;
-						aSink = (_IUMediaPlayerEvents_SinkHelper) m_aEventSinkHelpers[i];
+						_IUMediaPlayerEvents_SinkHelper aSink = (_IUMediaPlayerEvents_SinkHelper) m_aEventSinkHelpers[i];
 
                         // Delegate equality compares target and method, so an equal delegate built
                         // elsewhere still matches. Only the first match is removed, so a handler
@@ -146,8 +145,7 @@ namespace UMediaControlLib
                     int aSinkCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 					for (int i = 0; i < aSinkCount; i++)
 					{
-						_IUMediaPlayerEvents_SinkHelper aSink = null;
-						aSink = (_IUMediaPlayerEvents_SinkHelper) m_aEventSinkHelpers[i];
+						_IUMediaPlayerEvents_SinkHelper aSink = (_IUMediaPlayerEvents_SinkHelper) m_aEventSinkHelpers[i];
 
                         if( aSink.m_OnPauseDelegate != null && aSink.m_OnPauseDelegate.Equals(value) == true)
 						{
@@ -213,8 +211,7 @@ namespace UMediaControlLib
                     int aSinkCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 					for (int i = 0; i < aSinkCount; i++)
 					{
-						_IUMediaPlayerEvents_SinkHelper aSink = null;
-						aSink = (_IUMediaPlayerEvents_SinkHelper) m_aEventSinkHelpers[i];
+						_IUMediaPlayerEvents_SinkHelper aSink = (_IUMediaPlayerEvents_SinkHelper) m_aEventSinkHelpers[i];
 
                         if( aSink.m_OnStartDelegate != null && aSink.m_OnStartDelegate.Equals(value) == true)
 						{
@@ -280,8 +277,7 @@ namespace UMediaControlLib
                     int aSinkCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 					for (int i = 0; i < aSinkCount; i++)
 					{
-						_IUMediaPlayerEvents_SinkHelper aSink = null;
-						aSink = (_IUMediaPlayerEvents_SinkHelper) m_aEventSinkHelpers[i];
+						_IUMediaPlayerEvents_SinkHelper aSink = (_IUMediaPlayerEvents_SinkHelper) m_aEventSinkHelpers[i];
 
                         if( aSink.m_OnResizeDelegate != null && aSink.m_OnResizeDelegate.Equals(value) == true)
 						{
@@ -315,12 +311,10 @@ namespace UMediaControlLib
 
 		private void Init()
 		{
-			UCOMIConnectionPoint aCPoint = null;
             // Id of the event interface whose connection point is requested from the container.
-            Guid aInterfaceId = new Guid ( 0x21868ed6, 0xddc2, 0x487b, 0x85, 0xfc, 0x8d, 0x19, 0x57, 0xd9, 0xf0, 0xf6);
+            Guid aInterfaceId = typeof(_IUMediaPlayerEvents).GUID;
 	
-			m_ConnectionPointContainer.FindConnectionPoint(ref aInterfaceId, out aCPoint);
-			m_ConnectionPoint = (UCOMIConnectionPoint) aCPoint;
+			m_ConnectionPointContainer.FindConnectionPoint(ref aInterfaceId, out m_ConnectionPoint);
 			// A fresh list is created on every Init, because removing the last sink drops the old
 			// one.
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
